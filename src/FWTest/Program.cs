@@ -1,0 +1,78 @@
+using System;
+using NetFwTypeLib;
+
+namespace FWTest
+{
+	class Program
+	{
+		static void Main(string[] args)
+		{
+			// Only the argument count is checked; any option not given stays an empty string.
+			if (args.Length < 2)
+			{
+				System.Console.WriteLine("FWTest not enough args.");
+				return;
+			}
+
+			string path = "";
+			string desc = "";
+			string name = "";
+			try
+			{
+				for (int i = 0; i < args.Length; i++)
+				{
+					if (args[i].StartsWith("-path:"))
+					{
+						// 6 is the length of each option prefix, so only the value after the colon
+						// is kept.
+						path = args[i].Substring(6);
+					}
+					else if (args[i].StartsWith("-desc:"))
+					{
+						desc = args[i].Substring(6);
+					}
+					else if (args[i].StartsWith("-name:"))
+					{
+						name = args[i].Substring(6);
+					}
+				}
+				INetFwPolicy2 fwPolicy2 = (INetFwPolicy2)Activator.CreateInstance(
+					Type.GetTypeFromProgID("HNetCfg.FwPolicy2"));
+				INetFwRule createInboundRule = (INetFwRule)Activator.CreateInstance(
+					Type.GetTypeFromProgID("HNetCfg.FWRule"));
+				createInboundRule.Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
+				createInboundRule.Description = desc;
+				createInboundRule.ApplicationName = path;
+				createInboundRule.Enabled = true;
+				createInboundRule.InterfaceTypes = "All";
+				createInboundRule.Name = name;
+				createInboundRule.Direction = NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN;
+				// 7 is the bitwise OR of the domain (1), private (2) and public (4) profiles, so
+				// the rule applies on every network profile.
+				createInboundRule.Profiles = 7;
+				// 17 is the IANA protocol number for UDP; the second rule uses 6 for TCP.
+				createInboundRule.Protocol = 17;
+				fwPolicy2.Rules.Add(createInboundRule);
+
+				INetFwRule createInboundRule2 = (INetFwRule)Activator.CreateInstance(
+					Type.GetTypeFromProgID("HNetCfg.FWRule"));
+				createInboundRule2.Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
+				createInboundRule2.Description = desc;
+				createInboundRule2.ApplicationName = path;
+				createInboundRule2.Enabled = true;
+				createInboundRule2.InterfaceTypes = "All";
+				// Both rules get the same name, so they differ only by protocol.
+				createInboundRule2.Name = name;
+				createInboundRule2.Direction = NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN;
+				createInboundRule2.Profiles = 7;
+				createInboundRule2.Protocol = 6;
+				fwPolicy2.Rules.Add(createInboundRule2);
+			}
+			catch (Exception ex)
+			{
+				// Main returns void, so the exit code does not show a failure.
+				Console.WriteLine("{0} caught and ignored", ex);
+			}
+		}
+	}
+}
