@@ -36,10 +36,11 @@ namespace FWTest
 						name = args[i].Substring(6);
 					}
 				}
+				// Where no COM class is registered under a ProgID, the stand-in class of that name is created.
 				INetFwPolicy2 fwPolicy2 = (INetFwPolicy2)Activator.CreateInstance(
-					Type.GetTypeFromProgID("HNetCfg.FwPolicy2"));
+					Type.GetTypeFromProgID("HNetCfg.FwPolicy2") ?? Type.GetType("HNetCfg.FwPolicy2"));
 				INetFwRule createInboundRule = (INetFwRule)Activator.CreateInstance(
-					Type.GetTypeFromProgID("HNetCfg.FWRule"));
+					Type.GetTypeFromProgID("HNetCfg.FWRule") ?? Type.GetType("HNetCfg.FWRule"));
 				createInboundRule.Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
 				createInboundRule.Description = desc;
 				createInboundRule.ApplicationName = path;
@@ -55,7 +56,7 @@ namespace FWTest
 				fwPolicy2.Rules.Add(createInboundRule);
 
 				INetFwRule createInboundRule2 = (INetFwRule)Activator.CreateInstance(
-					Type.GetTypeFromProgID("HNetCfg.FWRule"));
+					Type.GetTypeFromProgID("HNetCfg.FWRule") ?? Type.GetType("HNetCfg.FWRule"));
 				createInboundRule2.Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
 				createInboundRule2.Description = desc;
 				createInboundRule2.ApplicationName = path;
