@@ -7,7 +7,7 @@ namespace FWTest
 	{
 		static void Main(string[] args)
 		{
-			// Only the argument count is checked; any option not given stays an empty string.
+			// Beside the argument count only the path is checked; -desc or -name not given stays an empty string.
 			if (args.Length < 2)
 			{
 				System.Console.WriteLine("FWTest not enough args.");
@@ -35,6 +35,12 @@ namespace FWTest
 					{
 						name = args[i].Substring(6);
 					}
+				}
+				// A rule with no application allows every program, so none is added.
+				if (path == "")
+				{
+					System.Console.WriteLine("FWTest no path given.");
+					return;
 				}
 				// Where no COM class is registered under a ProgID, the stand-in class of that name is created.
 				INetFwPolicy2 fwPolicy2 = (INetFwPolicy2)Activator.CreateInstance(
@@ -71,8 +77,9 @@ namespace FWTest
 			}
 			catch (Exception ex)
 			{
-				// Main returns void, so the exit code does not show a failure.
+				// Main returns void, so the exit code is set here to show the failure.
 				Console.WriteLine("{0} caught and ignored", ex);
+				Environment.ExitCode = 1;
 			}
 		}
 	}

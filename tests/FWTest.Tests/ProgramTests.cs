@@ -48,9 +48,10 @@ namespace FWTest.Tests
 		}
 
 		[Fact]
-		public void OneArgumentAddsNoRule()
+		public void OneArgumentOrNoPathAddsNoRule()
 		{
 			Assert.Equal(new[] { "FWTest not enough args." }, Run("-path:/usr/bin/myapp"));
+			Assert.Equal(new[] { "FWTest no path given." }, Run("-name:MyApp", "-desc:My app"));
 		}
 	}
 }
