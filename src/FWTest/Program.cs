@@ -45,35 +45,35 @@ namespace FWTest
 				// Where no COM class is registered under a ProgID, the stand-in class of that name is created.
 				INetFwPolicy2 fwPolicy2 = (INetFwPolicy2)Activator.CreateInstance(
 					Type.GetTypeFromProgID("HNetCfg.FwPolicy2") ?? Type.GetType("HNetCfg.FwPolicy2"));
-				INetFwRule createInboundRule = (INetFwRule)Activator.CreateInstance(
+				INetFwRule inboundUdpRule = (INetFwRule)Activator.CreateInstance(
 					Type.GetTypeFromProgID("HNetCfg.FWRule") ?? Type.GetType("HNetCfg.FWRule"));
-				createInboundRule.Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
-				createInboundRule.Description = desc;
-				createInboundRule.ApplicationName = path;
-				createInboundRule.Enabled = true;
-				createInboundRule.InterfaceTypes = "All";
-				createInboundRule.Name = name;
-				createInboundRule.Direction = NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN;
+				inboundUdpRule.Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
+				inboundUdpRule.Description = desc;
+				inboundUdpRule.ApplicationName = path;
+				inboundUdpRule.Enabled = true;
+				inboundUdpRule.InterfaceTypes = "All";
+				inboundUdpRule.Name = name;
+				inboundUdpRule.Direction = NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN;
 				// 7 is the bitwise OR of the domain (1), private (2) and public (4) profiles, so
 				// the rule applies on every network profile.
-				createInboundRule.Profiles = 7;
+				inboundUdpRule.Profiles = 7;
 				// 17 is the IANA protocol number for UDP; the second rule uses 6 for TCP.
-				createInboundRule.Protocol = 17;
-				fwPolicy2.Rules.Add(createInboundRule);
+				inboundUdpRule.Protocol = 17;
+				fwPolicy2.Rules.Add(inboundUdpRule);
 
-				INetFwRule createInboundRule2 = (INetFwRule)Activator.CreateInstance(
+				INetFwRule inboundTcpRule = (INetFwRule)Activator.CreateInstance(
 					Type.GetTypeFromProgID("HNetCfg.FWRule") ?? Type.GetType("HNetCfg.FWRule"));
-				createInboundRule2.Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
-				createInboundRule2.Description = desc;
-				createInboundRule2.ApplicationName = path;
-				createInboundRule2.Enabled = true;
-				createInboundRule2.InterfaceTypes = "All";
+				inboundTcpRule.Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
+				inboundTcpRule.Description = desc;
+				inboundTcpRule.ApplicationName = path;
+				inboundTcpRule.Enabled = true;
+				inboundTcpRule.InterfaceTypes = "All";
 				// Both rules get the same name, so they differ only by protocol.
-				createInboundRule2.Name = name;
-				createInboundRule2.Direction = NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN;
-				createInboundRule2.Profiles = 7;
-				createInboundRule2.Protocol = 6;
-				fwPolicy2.Rules.Add(createInboundRule2);
+				inboundTcpRule.Name = name;
+				inboundTcpRule.Direction = NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN;
+				inboundTcpRule.Profiles = 7;
+				inboundTcpRule.Protocol = 6;
+				fwPolicy2.Rules.Add(inboundTcpRule);
 			}
 			catch (Exception ex)
 			{
